@@ -23,11 +23,11 @@ public class Buttons : MonoBehaviour {
     void OnMouseDown() {
         // Each axis grows by koef on press and OnMouseUp subtracts the same amount, so the two
         // handlers must change scale by equal steps or the button drifts in size.
-        transform.localScale = new Vector3(transform.localScale.x + koef, transform.localScale.y + koef, transform.localScale.y + koef);
+        transform.localScale = new Vector3(transform.localScale.x + koef, transform.localScale.y + koef, transform.localScale.z + koef);
     }
 
     void OnMouseUp() {
-        transform.localScale = new Vector3(transform.localScale.x - koef, transform.localScale.y - koef, transform.localScale.y - koef);
+        transform.localScale = new Vector3(transform.localScale.x - koef, transform.localScale.y - koef, transform.localScale.z - koef);
     }
 
     void OnMouseUpAsButton() {
