@@ -71,27 +71,27 @@ public class ButtonScript : MonoBehaviour {
             switch (score) {
                 case 1000:
                     if (PlayerPrefs.GetString("Score1000") == "success") {
-                        GetAchieve(achievement_labeled);
+                        UnlockAchievement(achievement_labeled);
                     }
                     break;
                 case 10000:
                     if (PlayerPrefs.GetString("Score10000") == "success") {
-                        GetAchieve(achievement_sidorovich);
+                        UnlockAchievement(achievement_sidorovich);
                     }
                     break;
                 case 50000:
                     if (PlayerPrefs.GetString("Score50000") == "success") {
-                        GetAchieve(achievement_ghost);
+                        UnlockAchievement(achievement_ghost);
                     }
                     break;
                 case 100000:
                     if (PlayerPrefs.GetString("Score100000") == "success") {
-                        GetAchieve(achievement_crazy_shooter);
+                        UnlockAchievement(achievement_crazy_shooter);
                     }
                     break;
                 case 1000000:
                     if (PlayerPrefs.GetString("Score1000000") == "success") {
-                        GetAchieve(achievement_maslina);
+                        UnlockAchievement(achievement_maslina);
                     }
                     break;
                 default:
@@ -99,7 +99,7 @@ public class ButtonScript : MonoBehaviour {
             }
 
             // While signed in, the score is posted to the leaderboard on every frame.
-            GetScore(leaderboard_top_stalker_fans);
+            PostScore(leaderboard_top_stalker_fans);
         }
 
         
@@ -143,13 +143,13 @@ public class ButtonScript : MonoBehaviour {
     }
 
 
-    void GetAchieve(string id) {
+    void UnlockAchievement(string id) {
         // Progress 100.0 marks the achievement fully unlocked. The result is ignored.
         Social.ReportProgress(id, 100.0, (bool success) => {
         });
     }
 
-    void GetScore(string id) {
+    void PostScore(string id) {
         // This reports the current score, not the stored record, and ignores the result.
         Social.ReportScore(score, id, (bool success) => {
         });
