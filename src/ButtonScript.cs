@@ -19,7 +19,7 @@ public class ButtonScript : MonoBehaviour {
     int rt_score;
     bool adv = true;
     bool rt_adv = true;
-    bool reklam;
+    bool ads_initialized;
 
     public const string leaderboard_top_stalker_fans = "YOUR_LEADERBOARD_TOP_STALKER_FANS_ID";
     public const string achievement_labeled = "YOUR_ACHIEVEMENT_LABELED_ID";
@@ -41,12 +41,12 @@ public class ButtonScript : MonoBehaviour {
         
         rt_score++;
 
-        // Ads are initialised once, on the first tap where they are supported. Until then reklam
-        // stays false and every tap retries.
-        if (reklam == false) {
+        // Ads are initialised once, on the first tap where they are supported. Until then
+        // ads_initialized stays false and every tap retries.
+        if (ads_initialized == false) {
             if (UnityEngine.Advertisements.Advertisement.isSupported) {
                 UnityEngine.Advertisements.Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID", false);
-                reklam = true;
+                ads_initialized = true;
             }
         }
     }
